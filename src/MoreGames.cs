@@ -39,8 +39,8 @@ public partial class MoreGames : MonoBehaviour {
             DontDestroyOnLoad (this.gameObject);
 
             // Events
-            ChartboostAndroidManager.didFinishMoreAppsEvent +=new System.Action<string>(finishMoreApps);
-            ChartboostAndroidManager.didFailToCacheMoreAppsEvent +=new System.Action(failMoreApps);
+            ChartboostAndroidManager.didFinishMoreAppsEvent += finishMoreApps;
+            ChartboostAndroidManager.didFailToCacheMoreAppsEvent += failMoreApps;
         }
         else Destroy (this.gameObject);
     }
@@ -70,8 +70,8 @@ public partial class MoreGames : MonoBehaviour {
         if (MoreGames.instance == this) {
 
             // Events
-            ChartboostAndroidManager.didFinishMoreAppsEvent -=new System.Action<string>(finishMoreApps);
-            ChartboostAndroidManager.didFailToCacheMoreAppsEvent -=new System.Action(failMoreApps);
+            ChartboostAndroidManager.didFinishMoreAppsEvent -= finishMoreApps;
+            ChartboostAndroidManager.didFailToCacheMoreAppsEvent -= failMoreApps;
         }
     }
 
