@@ -8,7 +8,7 @@ using UnityEngine;											// PC/Android
 using System.Collections;									// PC/Android
 
 [System.Serializable]
-public partial class MoreGames : MonoBehaviour {
+public class MoreGames : MonoBehaviour {
 
     ////////////////////////////////////////////////////////////////////////////////////
     // Variables
